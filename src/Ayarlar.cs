@@ -302,7 +302,7 @@ namespace kafeHesap
 				tumDegisimdataGridView.Columns[12].HeaderText = "maksimum";
 				tumDegisimdataGridView.Columns[13].HeaderText = "araç adı";
 				// Excel is made visible so it stays open for the user after this form closes.
-				Excel.Application applicationClass = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+				Excel.Application applicationClass = new Excel.Application();
 				applicationClass.Visible = true;
 				Excel.Workbook workbook = applicationClass.Workbooks.Add(Missing.Value);
 				Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
@@ -570,7 +570,7 @@ namespace kafeHesap
 				DataSet dataSet = new DataSet();
 				sqlDataAdapter.Fill(dataSet, "Test");
 				kasaBakiyedataGridView.DataSource = dataSet.Tables[0];
-				Excel.Application applicationClass = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+				Excel.Application applicationClass = new Excel.Application();
 				applicationClass.Visible = true;
 				Excel.Workbook workbook = applicationClass.Workbooks.Add(Missing.Value);
 				Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];

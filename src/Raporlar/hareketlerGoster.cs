@@ -1,0 +1,43 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using CrystalDecisions.Windows.Forms;
+
+namespace kafeHesap.Raporlar
+{
+	public class hareketlerGoster : Form
+	{
+		private IContainer components;
+
+		public CrystalReportViewer crystalReportViewer1;
+
+		public hareketlerGoster()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+			base.SuspendLayout();
+			this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.crystalReportViewer1.Name = "crystalReportViewer1";
+			this.crystalReportViewer1.TabIndex = 0;
+			base.ClientSize = new System.Drawing.Size(800, 600);
+			base.Controls.Add(this.crystalReportViewer1);
+			base.Name = "hareketlerGoster";
+			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "hareketler";
+			base.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+			base.ResumeLayout(false);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace kafeHesap
+{
+	public class anaEkran
+	{
+		public static string secilenUyeId = string.Empty;
+	}
+}

@@ -1,0 +1,7 @@
+namespace kafeHesap
+{
+	public class kullaniciGirisi
+	{
+		public static string marka = string.Empty;
+	}
+}
