@@ -115,8 +115,26 @@ namespace kafeHesap.Tests
 
 		public static void tikla(Form form, string ad)
 		{
-			bul<Control>(form, ad).GetType().GetMethod("PerformClick")?.Invoke(bul<Control>(form, ad), null);
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bul<Control>(form, ad), new object[] { EventArgs.Empty });
 			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Answers the modal window titled baslik (a MessageBox or a dialog) once it opens.
+		/// </summary>
+		public static void yanitla(string baslik, DialogResult yanit)
+		{
+			System.Windows.Forms.Timer zamanlayici = new System.Windows.Forms.Timer { Interval = 100 };
+			zamanlayici.Tick += delegate
+			{
+				Form pencere = acikForm(baslik);
+				if (pencere != null)
+				{
+					zamanlayici.Stop();
+					pencere.DialogResult = yanit;
+				}
+			};
+			zamanlayici.Start();
 		}
 
 		public static Form acikForm(string baslik)

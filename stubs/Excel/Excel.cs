@@ -52,9 +52,9 @@ namespace Microsoft.Office.Interop.Excel
 					{
 						metin.Append('\t');
 					}
-					if (sayfa.hucreler.TryGetValue(Tuple.Create(satir, sutun), out Range hucre))
+					if (sayfa.hucreler.TryGetValue(Tuple.Create(satir, sutun), out object deger))
 					{
-						metin.Append(Convert.ToString(hucre.Value2));
+						metin.Append(Convert.ToString(deger));
 					}
 				}
 				metin.Append('\n');
@@ -77,7 +77,7 @@ namespace Microsoft.Office.Interop.Excel
 
 	public class Worksheet
 	{
-		internal readonly Dictionary<Tuple<int, int>, Range> hucreler = new Dictionary<Tuple<int, int>, Range>();
+		internal readonly Dictionary<Tuple<int, int>, object> hucreler = new Dictionary<Tuple<int, int>, object>();
 
 		internal readonly Workbook kitap;
 
@@ -98,38 +98,27 @@ namespace Microsoft.Office.Interop.Excel
 			this.sayfa = sayfa;
 		}
 
-		public object this[int satir, int sutun]
-		{
-			get
-			{
-				Tuple<int, int> yer = Tuple.Create(satir, sutun);
-				if (!sayfa.hucreler.TryGetValue(yer, out Range hucre))
-				{
-					hucre = new Range(sayfa);
-					sayfa.hucreler[yer] = hucre;
-				}
-				return hucre;
-			}
-		}
+		public object this[int satir, int sutun] => new Range(sayfa, Tuple.Create(satir, sutun));
 	}
 
 	public class Range
 	{
 		private readonly Worksheet sayfa;
 
-		private object deger;
+		private readonly Tuple<int, int> yer;
 
-		internal Range(Worksheet sayfa)
+		internal Range(Worksheet sayfa, Tuple<int, int> yer)
 		{
 			this.sayfa = sayfa;
+			this.yer = yer;
 		}
 
 		public object Value2
 		{
-			get => deger;
+			get => sayfa.hucreler.TryGetValue(yer, out object deger) ? deger : null;
 			set
 			{
-				deger = value;
+				sayfa.hucreler[yer] = value;
 				sayfa.kitap.yaz();
 			}
 		}
