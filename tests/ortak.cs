@@ -37,6 +37,7 @@ namespace kafeHesap.Tests
 				try
 				{
 					new TcpClient("127.0.0.1", 14330).Close();
+					SqlConnection.ClearAllPools();
 					return;
 				}
 				catch (SocketException)
