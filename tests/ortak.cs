@@ -15,16 +15,20 @@ using Xunit;
 namespace kafeHesap.Tests
 {
 	/// <summary>
-	/// Starts the SQL Server stand-in on the tests' port (App.config) with a fresh database file.
+	/// Starts the SQL Server stand-in on the tests' port (App.config) with a fresh database file,
+	/// and a window manager, so that minimizing a window takes effect.
 	/// </summary>
 	public class sunucu : IDisposable
 	{
 		private static Process islem;
 
+		private readonly Process pencereYoneticisi = Process.Start(new ProcessStartInfo("openbox") { UseShellExecute = false });
+
 		private static readonly string dbDosyasi = Path.Combine(Path.GetTempPath(), "kafeHesapTest" + Guid.NewGuid().ToString("N") + ".db");
 
 		public sunucu()
 		{
+			Thread.Sleep(1000);
 			baslat();
 		}
 
@@ -59,6 +63,7 @@ namespace kafeHesap.Tests
 		{
 			durdur();
 			File.Delete(dbDosyasi);
+			pencereYoneticisi.Kill();
 		}
 	}
 
