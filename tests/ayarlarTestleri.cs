@@ -75,6 +75,7 @@ namespace kafeHesap.Tests
 				{
 					program.Kill();
 				}
+				File.Delete(iniDosyasi);
 			}
 		}
 
