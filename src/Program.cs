@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
+using kafeHesap.Classlar;
 
 namespace kafeHesap
 {
@@ -9,16 +10,12 @@ namespace kafeHesap
 	{
 		private static string dataYolu = Application.StartupPath;
 
-		private static Timer kapanmaZamanlayici;
-
 		[DllImport("kernel32")]
 		private static extern int GetPrivateProfileString(string strSection, string strKey, string strDef, StringBuilder retVal, int iSize, string strDosya);
 
 		[STAThread]
 		private static void Main()
 		{
-			Application.EnableVisualStyles();
-			Application.SetCompatibleTextRenderingDefault(false);
 			Application.Run(baslat());
 		}
 
@@ -35,11 +32,18 @@ namespace kafeHesap
 			GetPrivateProfileString("kapanmaZamani", "sure", string.Empty, sure, 255, dataYolu + "ayarlar.ini");
 			if (int.TryParse(sure.ToString(), out int dakika) && dakika > 0)
 			{
-				kapanmaZamanlayici = new Timer();
+				Timer kapanmaZamanlayici = new Timer();
 				kapanmaZamanlayici.Interval = dakika * 60000;
 				kapanmaZamanlayici.Tick += delegate
 				{
-					Application.Exit();
+					try
+					{
+						Application.Exit();
+					}
+					catch (Exception ex)
+					{
+						hataKayitla.hataKabul(ex.Message + Environment.NewLine + ex.StackTrace.ToString(), "kafeHesap", DateTime.Now.ToString());
+					}
 				};
 				kapanmaZamanlayici.Start();
 			}

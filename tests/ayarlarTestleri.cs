@@ -60,7 +60,7 @@ namespace kafeHesap.Tests
 		}
 
 		[Fact]
-		public void programSuresiDolunzaKendiniKapatir()
+		public void programSuresiDoluncaKendiniKapatir()
 		{
 			File.WriteAllText(iniDosyasi, "[kapanmaZamani]\nsure=1\n");
 			Process program = Process.Start(new ProcessStartInfo("mono", "kafeHesap.exe") { UseShellExecute = false, WorkingDirectory = Application.StartupPath });
