@@ -24,7 +24,7 @@ namespace kafeHesap
 		/// <summary>
 		/// All ini access uses dataYolu + "ayarlar.ini".
 		/// </summary>
-		private string dataYolu = Application.StartupPath;
+		private string dataYolu = Application.StartupPath + "\\";
 
 		/// <summary>
 		/// Only gozatbutton_Click sets this, so it stays empty until a font is picked.
@@ -429,6 +429,9 @@ namespace kafeHesap
 				string text3 = string.Empty;
 				string text4 = string.Empty;
 				string text5 = string.Empty;
+				double bakiyeToplam = 0.0;
+				double aracCarpanToplam = 0.0;
+				double kasaHareketToplam = 0.0;
 				DataSet dataSet = new DataSet();
 				DataTable dataTable = new DataTable("veriler");
 				dataTable.Columns.Add("basTarSaat", typeof(string));
@@ -452,14 +455,17 @@ namespace kafeHesap
 				sqlCommand.Parameters.AddWithValue("@basTarih", basZamani);
 				sqlCommand.Parameters.AddWithValue("@bitTarih", bitZamani);
 				SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-				// Each pass overwrites the four strings, so after the loop they hold only the last
-				// matching row's values, not totals. With no rows they stay empty and are set to
-				// "0" below, except text4, which stays empty.
+				// text and text2 hold the totals of bakiye and araccarpanbakiye over the matching
+				// rows, an empty value counting as 0; text4 and text5 hold the last row's
+				// mevcutbakiye and bakiyeKaynağı. With no rows they stay empty and are set to "0"
+				// below, except text4, which stays empty.
 				while (sqlDataReader.Read())
 				{
-					text = sqlDataReader["bakiye"].ToString();
+					bakiyeToplam += sqlDataReader["bakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["bakiye"]);
+					text = bakiyeToplam.ToString();
 					text4 = sqlDataReader["mevcutbakiye"].ToString();
-					text2 = sqlDataReader["araccarpanbakiye"].ToString();
+					aracCarpanToplam += sqlDataReader["araccarpanbakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["araccarpanbakiye"]);
+					text2 = aracCarpanToplam.ToString();
 					text5 = sqlDataReader["bakiyeKaynağı"].ToString();
 				}
 				sqlConnection.Close();
@@ -490,7 +496,8 @@ namespace kafeHesap
 				sqlDataReader = sqlCommand.ExecuteReader();
 				while (sqlDataReader.Read())
 				{
-					text3 = sqlDataReader["bakiye"].ToString();
+					kasaHareketToplam += sqlDataReader["bakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["bakiye"]);
+					text3 = kasaHareketToplam.ToString();
 				}
 				sqlConnection.Close();
 				if (text3 == string.Empty)
@@ -498,10 +505,10 @@ namespace kafeHesap
 					text3 = "0";
 				}
 				// Values go in by position, so column names do not match contents: Mevcutbakiye
-				// gets bakiye, girisbakiye the second query's bakiye, cikisbakiye mevcutbakiye,
-				// kalanbakiye araccarpanbakiye, and painen bakiyeKaynağı. The last value is bakiye
-				// − second bakiye + araccarpanbakiye, so 100 − 30 + 5 gives "75". A non-numeric
-				// string makes Convert.ToSingle throw, and no report is shown.
+				// gets the bakiye total, girisbakiye the second query's total, cikisbakiye
+				// mevcutbakiye, kalanbakiye the araccarpanbakiye total, and painen bakiyeKaynağı.
+				// The last value is bakiye − second bakiye + araccarpanbakiye, over the totals, so
+				// 150 − 30 + 6 gives "126".
 				dataTable.Rows.Add("basTarih " + kasaTarBasdateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBasmaskedTextBox.Text + " ile ", kasaTarBitidateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBitismaskedTextBox.Text, anaEkran.secilenUyeId, text, text3, text4, text2, text5, (Convert.ToSingle(text) - Convert.ToSingle(text3) + Convert.ToSingle(text2)).ToString());
 				dataSet.Tables.Add(dataTable);
 				// This overwrites the schema file beside the executable on every run.
@@ -745,13 +752,13 @@ namespace kafeHesap
 						// Values go in by position, so column names differ from contents: plakaNo
 						// gets "durum…", aciklama the uyeId text, personel uyeAdi, and painen
 						// uyeTel.
-						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod" + sqlDataReader["uyeId"].ToString(), "mü.tel " + sqlDataReader["uyeAdi"].ToString(), "mü.ad " + sqlDataReader["uyeTel"].ToString(), "veren " + sqlDataReader["uyeTc"].ToString(), "carpan " + sqlDataReader["plakaNo"].ToString(), "bakiye " + sqlDataReader["bakiye"].ToString(), "aktif " + sqlDataReader["aktifBakiye"].ToString(), "personel " + sqlDataReader["personel"].ToString(), sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
+						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod" + sqlDataReader["uyeId"].ToString(), "mü.ad " + sqlDataReader["uyeAdi"].ToString(), "mü.tel " + sqlDataReader["uyeTel"].ToString(), "veren " + sqlDataReader["uyeTc"].ToString(), "plaka " + sqlDataReader["plakaNo"].ToString(), "bakiye " + sqlDataReader["bakiye"].ToString(), "aktif " + sqlDataReader["aktifBakiye"].ToString(), "personel " + sqlDataReader["personel"].ToString(), sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
 					}
 					else if (sqlDataReader["bakiyeKaynağı"].ToString() == "!" || sqlDataReader["bakiyeKaynağı"].ToString() == "+")
 					{
 						// The layout is the same as above, except some fields get " 00" appended
 						// and personel has no prefix.
-						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod " + sqlDataReader["uyeId"].ToString(), "mü.tel " + sqlDataReader["uyeAdi"].ToString(), "mü.ad " + sqlDataReader["uyeTel"].ToString() + " 00", "veren " + sqlDataReader["uyeTc"].ToString(), "carpan " + sqlDataReader["plakaNo"].ToString() + " 00", "bakiye " + sqlDataReader["bakiye"].ToString() + " 00", "aktif " + sqlDataReader["aktifBakiye"].ToString(), sqlDataReader["personel"].ToString() ?? string.Empty, sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
+						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod " + sqlDataReader["uyeId"].ToString(), "mü.ad " + sqlDataReader["uyeAdi"].ToString(), "mü.tel " + sqlDataReader["uyeTel"].ToString() + " 00", "veren " + sqlDataReader["uyeTc"].ToString(), "plaka " + sqlDataReader["plakaNo"].ToString() + " 00", "bakiye " + sqlDataReader["bakiye"].ToString() + " 00", "aktif " + sqlDataReader["aktifBakiye"].ToString(), sqlDataReader["personel"].ToString() ?? string.Empty, sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
 					}
 				}
 				sqlConnection.Close();

@@ -8,7 +8,7 @@ namespace kafeHesap
 {
 	internal static class Program
 	{
-		private static string dataYolu = Application.StartupPath;
+		private static string dataYolu = Application.StartupPath + "\\";
 
 		[DllImport("kernel32")]
 		private static extern int GetPrivateProfileString(string strSection, string strKey, string strDef, StringBuilder retVal, int iSize, string strDosya);

@@ -71,7 +71,7 @@ namespace kafeHesap.Tests
 	{
 		public static readonly string depoKoku = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
 
-		public static readonly string iniDosyasi = Application.StartupPath + "ayarlar.ini";
+		public static readonly string iniDosyasi = Path.Combine(Application.StartupPath, "ayarlar.ini");
 
 		/// <summary>
 		/// Runs a UI test on its own STA thread, with the forms it opened closed after it.

@@ -38,6 +38,7 @@ namespace kafeHesap.Tests
 			hareket(4, gun.AddHours(11), "$", "#", 7);
 			hareket(5, gun.AddHours(12), "$", "#", 8);
 			hareket(6, gun.AddDays(1).AddHours(1), "KASA#", "#", 999, 9);
+			hareket(7, gun.AddHours(13), "$", "C", 20);
 		}
 
 		[Fact]
@@ -94,7 +95,7 @@ namespace kafeHesap.Tests
 				Assert.Equal(FormWindowState.Minimized, ayarlar.WindowState);
 				string[] satirlar = ((kasaHareketleri)Application.OpenForms.Cast<Form>().Single(f => f is kasaHareketleri)).crystalReportViewer1.Lines;
 				Assert.Equal(3, satirlar.Length);
-				Assert.EndsWith("\t100\t30\t60\t5\tKASA#\t75", satirlar[0]);
+				Assert.EndsWith("\t150\t50\t60\t6\tKASA#\t106", satirlar[0]);
 				Assert.StartsWith("60\t", satirlar[1]);
 				Assert.Contains("\t7 00\t", satirlar[1]);
 				Assert.Contains("\t8 00\t", satirlar[2]);

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the two kernel32 profile functions that kafeHesap calls through
  * [DllImport("kernel32")], which Linux lacks. Built into libkernel32.so beside
- * kafeHesap.exe. It reads and writes plain ini files: [section] and key=value lines.
+ * kafeHesap.exe. It reads and writes plain ini files: [section] and key=value lines,
+ * at Windows paths, whose backslashes it takes as separators.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -15,6 +16,18 @@ static void kirp(char *s)
 	size_t n = strlen(s);
 	while (n > 0 && (s[n - 1] == '\n' || s[n - 1] == '\r' || s[n - 1] == ' ' || s[n - 1] == '\t'))
 		s[--n] = '\0';
+}
+
+static FILE *dosyaAc(const char *dosya, const char *kip)
+{
+	char yol[SATIR];
+	char *c;
+	strncpy(yol, dosya, sizeof yol - 1);
+	yol[sizeof yol - 1] = '\0';
+	for (c = yol; *c; c++)
+		if (*c == '\\')
+			*c = '/';
+	return fopen(yol, kip);
 }
 
 /* A section line "[name]": copies the name into ad and returns 1. */
@@ -53,7 +66,7 @@ int GetPrivateProfileString(const char *bolum, const char *anahtar, const char *
 	const char *deger = varsayilan ? varsayilan : "";
 	char bulunan[SATIR];
 	int icinde = 0;
-	FILE *f = fopen(dosya, "r");
+	FILE *f = dosyaAc(dosya, "r");
 	if (f != NULL)
 	{
 		while (fgets(satir, sizeof satir, f) != NULL)
@@ -84,7 +97,7 @@ long WritePrivateProfileString(const char *bolum, const char *anahtar, const cha
 	char *yeni;
 	size_t eskiBoy = 0, yeniBoy = 0;
 	int icinde = 0, yazildi = 0, bolumVar = 0;
-	FILE *f = fopen(dosya, "r");
+	FILE *f = dosyaAc(dosya, "r");
 	if (f != NULL)
 	{
 		fseek(f, 0, SEEK_END);
@@ -94,7 +107,7 @@ long WritePrivateProfileString(const char *bolum, const char *anahtar, const cha
 	yeni = malloc(2 * eskiBoy + strlen(bolum) + strlen(anahtar) + strlen(deger) + 16);
 	if (yeni == NULL)
 		return 0;
-	f = fopen(dosya, "r");
+	f = dosyaAc(dosya, "r");
 	if (f != NULL)
 	{
 		while (fgets(satir, sizeof satir, f) != NULL)
@@ -125,7 +138,7 @@ long WritePrivateProfileString(const char *bolum, const char *anahtar, const cha
 		yeniBoy += sprintf(yeni + yeniBoy, "[%s]\n", bolum);
 	if (!yazildi)
 		yeniBoy += sprintf(yeni + yeniBoy, "%s=%s\n", anahtar, deger);
-	f = fopen(dosya, "w");
+	f = dosyaAc(dosya, "w");
 	if (f == NULL)
 	{
 		free(yeni);
