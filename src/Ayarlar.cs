@@ -154,30 +154,30 @@ namespace kafeHesap
 		{
 			try
 			{
-				StringBuilder stringBuilder = new StringBuilder(255);
-				GetPrivateProfileString("ayarlar", "kalemBuyukluk", string.Empty, stringBuilder, 255, dataYolu + "ayarlar.ini");
-				StringBuilder stringBuilder2 = new StringBuilder(255);
-				GetPrivateProfileString("ayarlar", "kalemTipi", string.Empty, stringBuilder2, 255, dataYolu + "ayarlar.ini");
+				StringBuilder kalemBuyukluk = new StringBuilder(255);
+				GetPrivateProfileString("ayarlar", "kalemBuyukluk", string.Empty, kalemBuyukluk, 255, dataYolu + "ayarlar.ini");
+				StringBuilder kalemTipi = new StringBuilder(255);
+				GetPrivateProfileString("ayarlar", "kalemTipi", string.Empty, kalemTipi, 255, dataYolu + "ayarlar.ini");
 				// Only an empty size triggers the defaults. The ini then holds "8.25" while this
 				// run uses 8, and the next start reads 8.25.
-				if (stringBuilder.ToString() == string.Empty || stringBuilder == null)
+				if (kalemBuyukluk.ToString() == string.Empty)
 				{
 					WritePrivateProfileString("ayarlar", "kalemBuyukluk", "8.25", dataYolu + "ayarlar.ini");
 					WritePrivateProfileString("ayarlar", "kalemTipi", "Microsoft Sans Serif", dataYolu + "ayarlar.ini");
-					stringBuilder.Append('8');
-					stringBuilder2.Append("Microsoft Sans Serif");
-					label1.Text = "font adı : " + stringBuilder2;
-					label2.Text = "font boyutu : " + stringBuilder;
-					label1.Font = new Font(stringBuilder2.ToString(), Convert.ToSingle(stringBuilder.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
-					label2.Font = new Font(stringBuilder2.ToString(), Convert.ToSingle(stringBuilder.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
+					kalemBuyukluk.Append('8');
+					kalemTipi.Append("Microsoft Sans Serif");
+					label1.Text = "font adı : " + kalemTipi;
+					label2.Text = "font boyutu : " + kalemBuyukluk;
+					label1.Font = new Font(kalemTipi.ToString(), Convert.ToSingle(kalemBuyukluk.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
+					label2.Font = new Font(kalemTipi.ToString(), Convert.ToSingle(kalemBuyukluk.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
 				}
 				// This runs on both paths, so the labels and the whole form take the stored font.
 				// A size that is not a number throws and leaves the form font as designed.
-				label1.Text = "font adı : " + stringBuilder2;
-				label2.Text = "font boyutu : " + stringBuilder;
-				label1.Font = new Font(stringBuilder2.ToString(), Convert.ToSingle(stringBuilder.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
-				label2.Font = new Font(stringBuilder2.ToString(), Convert.ToSingle(stringBuilder.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
-				Font = new Font(stringBuilder2.ToString(), Convert.ToSingle(stringBuilder.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
+				label1.Text = "font adı : " + kalemTipi;
+				label2.Text = "font boyutu : " + kalemBuyukluk;
+				label1.Font = new Font(kalemTipi.ToString(), Convert.ToSingle(kalemBuyukluk.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
+				label2.Font = new Font(kalemTipi.ToString(), Convert.ToSingle(kalemBuyukluk.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
+				Font = new Font(kalemTipi.ToString(), Convert.ToSingle(kalemBuyukluk.ToString()), FontStyle.Regular, GraphicsUnit.Point, 162);
 			}
 			catch (Exception ex)
 			{
@@ -190,7 +190,7 @@ namespace kafeHesap
 			try
 			{
 				fontDialog1.ShowDialog();
-				yaziTipi = fontDialog1.Font.FontFamily.Name.ToString();
+				yaziTipi = fontDialog1.Font.FontFamily.Name;
 				// The cast to int drops the fraction, so 8.25 is stored as "8". The dialog result
 				// is not checked, so cancelling still takes the dialog's current font.
 				yaziBoyutu = Convert.ToString((int)fontDialog1.Font.Size);
@@ -209,13 +209,13 @@ namespace kafeHesap
 		{
 			try
 			{
-				Text = "genel ayarlar : " + kullaniciGirisi.marka.ToString();
-				markatextBox.Text = kullaniciGirisi.marka.ToString();
+				Text = "genel ayarlar : " + kullaniciGirisi.marka;
+				markatextBox.Text = kullaniciGirisi.marka;
 				yaziTipiUygula();
-				StringBuilder stringBuilder = new StringBuilder(255);
-				GetPrivateProfileString("kapanmaZamani", "sure", string.Empty, stringBuilder, 255, dataYolu + "ayarlar.ini");
+				StringBuilder sure = new StringBuilder(255);
+				GetPrivateProfileString("kapanmaZamani", "sure", string.Empty, sure, 255, dataYolu + "ayarlar.ini");
 				// This replaces the designer's "30". A missing key leaves the box empty.
-				textBox1.Text = stringBuilder.ToString();
+				textBox1.Text = sure.ToString();
 				bakiyeSmsMesajtextBox.Text = smsGonderGeriPlan.bakiyeHareketSmsMesajGetir();
 				// Setting Checked here can also raise CheckedChanged, which sets Enabled the same
 				// way.
@@ -276,8 +276,7 @@ namespace kafeHesap
 			try
 			{
 				SqlConnection selectConnection = new SqlConnection(baglantiCumlesiGetir.baglantiStrVer());
-				string text = "SELECT * FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih";
-				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(text, selectConnection);
+				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT * FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih", selectConnection);
 				// Both bounds are the picked days at midnight. How much of the end day is included
 				// depends on the type of tarih.
 				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@basTarih", hareketlerBasdateTimePicker.Value.Date);
@@ -302,31 +301,30 @@ namespace kafeHesap
 				tumDegisimdataGridView.Columns[12].HeaderText = "maksimum";
 				tumDegisimdataGridView.Columns[13].HeaderText = "araç adı";
 				// Excel is made visible so it stays open for the user after this form closes.
-				Excel.Application applicationClass = new Excel.Application();
-				applicationClass.Visible = true;
-				Excel.Workbook workbook = applicationClass.Workbooks.Add(Missing.Value);
+				Excel.Application excelApplication = new Excel.Application();
+				excelApplication.Visible = true;
+				Excel.Workbook workbook = excelApplication.Workbooks.Add(Missing.Value);
 				Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
-				int num = 1;
-				int num2 = 1;
-				int i = 0;
-				for (i = 0; i < tumDegisimdataGridView.Columns.Count; i++)
+				int ilkSutun = 1;
+				int satir = 1;
+				for (int i = 0; i < tumDegisimdataGridView.Columns.Count; i++)
 				{
 					// Excel cells are 1-based. Headers go in row 1, and grid row j goes into row j
 					// + 2.
-					Excel.Range range = (Excel.Range)worksheet.Cells[num2, num + i];
+					Excel.Range range = (Excel.Range)worksheet.Cells[satir, ilkSutun + i];
 					range.Value2 = tumDegisimdataGridView.Columns[i].HeaderText;
 				}
-				num2++;
+				satir++;
 				for (int j = 0; j < tumDegisimdataGridView.Rows.Count; j++)
 				{
-					for (i = 0; i < tumDegisimdataGridView.Columns.Count; i++)
+					for (int i = 0; i < tumDegisimdataGridView.Columns.Count; i++)
 					{
 						// A null cell Value makes ToString throw. The empty catch leaves that cell
 						// blank and moves on.
 						try
 						{
-							Excel.Range range2 = (Excel.Range)worksheet.Cells[num2 + j, num + i];
-							range2.Value2 = ((tumDegisimdataGridView[i, j].Value.ToString() != null) ? tumDegisimdataGridView[i, j].Value.ToString() : string.Empty);
+							Excel.Range range = (Excel.Range)worksheet.Cells[satir + j, ilkSutun + i];
+							range.Value2 = tumDegisimdataGridView[i, j].Value.ToString();
 						}
 						catch
 						{
@@ -352,9 +350,7 @@ namespace kafeHesap
 				{
 					SqlConnection sqlConnection = new SqlConnection(baglantiCumlesiGetir.baglantiStrVer());
 					sqlConnection.Open();
-					string commandText = "DELETE FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih";
-					SqlCommand sqlCommand = new SqlCommand(commandText, sqlConnection);
-					sqlCommand.CommandText = commandText;
+					SqlCommand sqlCommand = new SqlCommand("DELETE FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih", sqlConnection);
 					sqlCommand.Parameters.AddWithValue("@basTarih", hareketlerBasdateTimePicker.Value.Date);
 					sqlCommand.Parameters.AddWithValue("@bitTarih", hareketlerBitdateTimePicker.Value.Date);
 					sqlCommand.ExecuteNonQuery();
@@ -424,11 +420,11 @@ namespace kafeHesap
 		{
 			try
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
-				string text3 = string.Empty;
-				string text4 = string.Empty;
-				string text5 = string.Empty;
+				string bakiye = string.Empty;
+				string aracCarpanBakiye = string.Empty;
+				string kasaHareketBakiye = string.Empty;
+				string mevcutBakiye = string.Empty;
+				string bakiyeKaynagi = string.Empty;
 				double bakiyeToplam = 0.0;
 				double aracCarpanToplam = 0.0;
 				double kasaHareketToplam = 0.0;
@@ -455,31 +451,31 @@ namespace kafeHesap
 				sqlCommand.Parameters.AddWithValue("@basTarih", basZamani);
 				sqlCommand.Parameters.AddWithValue("@bitTarih", bitZamani);
 				SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
-				// text and text2 hold the totals of bakiye and araccarpanbakiye over the matching
-				// rows, an empty value counting as 0; text4 and text5 hold the last row's
-				// mevcutbakiye and bakiyeKaynağı. With no rows they stay empty and are set to "0"
-				// below, except text4, which stays empty.
+				// bakiye and aracCarpanBakiye hold the totals of bakiye and araccarpanbakiye over the
+				// matching rows, an empty value counting as 0; mevcutBakiye and bakiyeKaynagi hold the
+				// last row's mevcutbakiye and bakiyeKaynağı. With no rows they stay empty and are set to
+				// "0" below, except mevcutBakiye, which stays empty.
 				while (sqlDataReader.Read())
 				{
 					bakiyeToplam += sqlDataReader["bakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["bakiye"]);
-					text = bakiyeToplam.ToString();
-					text4 = sqlDataReader["mevcutbakiye"].ToString();
+					bakiye = bakiyeToplam.ToString();
+					mevcutBakiye = sqlDataReader["mevcutbakiye"].ToString();
 					aracCarpanToplam += sqlDataReader["araccarpanbakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["araccarpanbakiye"]);
-					text2 = aracCarpanToplam.ToString();
-					text5 = sqlDataReader["bakiyeKaynağı"].ToString();
+					aracCarpanBakiye = aracCarpanToplam.ToString();
+					bakiyeKaynagi = sqlDataReader["bakiyeKaynağı"].ToString();
 				}
 				sqlConnection.Close();
-				if (text == string.Empty)
+				if (bakiye == string.Empty)
 				{
-					text = "0";
+					bakiye = "0";
 				}
-				if (text2 == string.Empty)
+				if (aracCarpanBakiye == string.Empty)
 				{
-					text2 = "0";
+					aracCarpanBakiye = "0";
 				}
-				if (text5 == string.Empty)
+				if (bakiyeKaynagi == string.Empty)
 				{
-					text5 = "0";
+					bakiyeKaynagi = "0";
 				}
 				// Dispose clears the connection string, so it is assigned again before the same
 				// connection is reopened. The command keeps its @basTarih and @bitTarih
@@ -497,19 +493,19 @@ namespace kafeHesap
 				while (sqlDataReader.Read())
 				{
 					kasaHareketToplam += sqlDataReader["bakiye"] is DBNull ? 0.0 : Convert.ToDouble(sqlDataReader["bakiye"]);
-					text3 = kasaHareketToplam.ToString();
+					kasaHareketBakiye = kasaHareketToplam.ToString();
 				}
 				sqlConnection.Close();
-				if (text3 == string.Empty)
+				if (kasaHareketBakiye == string.Empty)
 				{
-					text3 = "0";
+					kasaHareketBakiye = "0";
 				}
 				// Values go in by position, so column names do not match contents: Mevcutbakiye
 				// gets the bakiye total, girisbakiye the second query's total, cikisbakiye
 				// mevcutbakiye, kalanbakiye the araccarpanbakiye total, and painen bakiyeKaynağı.
 				// The last value is bakiye − second bakiye + araccarpanbakiye, over the totals, so
 				// 150 − 30 + 6 gives "126".
-				dataTable.Rows.Add("basTarih " + kasaTarBasdateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBasmaskedTextBox.Text + " ile ", kasaTarBitidateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBitismaskedTextBox.Text, anaEkran.secilenUyeId, text, text3, text4, text2, text5, (Convert.ToSingle(text) - Convert.ToSingle(text3) + Convert.ToSingle(text2)).ToString());
+				dataTable.Rows.Add("basTarih " + kasaTarBasdateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBasmaskedTextBox.Text + " ile ", kasaTarBitidateTimePicker.Value.Date.ToShortDateString() + " " + kasaSaatBitismaskedTextBox.Text, anaEkran.secilenUyeId, bakiye, kasaHareketBakiye, mevcutBakiye, aracCarpanBakiye, bakiyeKaynagi, (Convert.ToSingle(bakiye) - Convert.ToSingle(kasaHareketBakiye) + Convert.ToSingle(aracCarpanBakiye)).ToString());
 				dataSet.Tables.Add(dataTable);
 				// This overwrites the schema file beside the executable on every run.
 				dataSet.WriteXmlSchema(Application.StartupPath + "\\kasaHareketi.xml");
@@ -570,34 +566,32 @@ namespace kafeHesap
 				SqlConnection selectConnection = new SqlConnection(baglantiCumlesiGetir.baglantiStrVer());
 				// It uses the same range and "#" filter as the report's subreport query, so the
 				// sheet lists the same movements.
-				string text = "SELECT *  FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih and kasahareket LIKE '#'";
-				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(text, selectConnection);
+				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT *  FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih and kasahareket LIKE '#'", selectConnection);
 				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@basTarih", kasaTarBasdateTimePicker.Value.Date + TimeSpan.Parse(kasaSaatBasmaskedTextBox.Text));
 				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@bitTarih", kasaTarBitidateTimePicker.Value.Date + TimeSpan.Parse(kasaSaatBitismaskedTextBox.Text));
 				DataSet dataSet = new DataSet();
 				sqlDataAdapter.Fill(dataSet, "Test");
 				kasaBakiyedataGridView.DataSource = dataSet.Tables[0];
-				Excel.Application applicationClass = new Excel.Application();
-				applicationClass.Visible = true;
-				Excel.Workbook workbook = applicationClass.Workbooks.Add(Missing.Value);
+				Excel.Application excelApplication = new Excel.Application();
+				excelApplication.Visible = true;
+				Excel.Workbook workbook = excelApplication.Workbooks.Add(Missing.Value);
 				Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
-				int num = 1;
-				int num2 = 1;
-				int i = 0;
-				for (i = 0; i < kasaBakiyedataGridView.Columns.Count; i++)
+				int ilkSutun = 1;
+				int satir = 1;
+				for (int i = 0; i < kasaBakiyedataGridView.Columns.Count; i++)
 				{
-					Excel.Range range = (Excel.Range)worksheet.Cells[num2, num + i];
+					Excel.Range range = (Excel.Range)worksheet.Cells[satir, ilkSutun + i];
 					range.Value2 = kasaBakiyedataGridView.Columns[i].HeaderText;
 				}
-				num2++;
+				satir++;
 				for (int j = 0; j < kasaBakiyedataGridView.Rows.Count; j++)
 				{
-					for (i = 0; i < kasaBakiyedataGridView.Columns.Count; i++)
+					for (int i = 0; i < kasaBakiyedataGridView.Columns.Count; i++)
 					{
 						try
 						{
-							Excel.Range range2 = (Excel.Range)worksheet.Cells[num2 + j, num + i];
-							range2.Value2 = ((kasaBakiyedataGridView[i, j].Value.ToString() != null) ? kasaBakiyedataGridView[i, j].Value.ToString() : string.Empty);
+							Excel.Range range = (Excel.Range)worksheet.Cells[satir + j, ilkSutun + i];
+							range.Value2 = kasaBakiyedataGridView[i, j].Value.ToString();
 						}
 						catch
 						{
@@ -645,14 +639,12 @@ namespace kafeHesap
 				sqlConnection.Open();
 				// There is no WHERE clause, so every row of smsayarlari takes the message and
 				// flag. With an empty table nothing is stored, yet the success box still shows.
-				string commandText = "UPDATE smsayarlari SET bakiyehareketmesaj=@bakiyehareketmesaj,bakiyehareketsms=@bakiyehareketsms";
-				SqlCommand sqlCommand = new SqlCommand(commandText, sqlConnection);
+				SqlCommand sqlCommand = new SqlCommand("UPDATE smsayarlari SET bakiyehareketmesaj=@bakiyehareketmesaj,bakiyehareketsms=@bakiyehareketsms", sqlConnection);
 				sqlCommand.Parameters.Add("bakiyehareketmesaj", SqlDbType.VarChar);
 				sqlCommand.Parameters["bakiyehareketmesaj"].Value = bakiyeSmsMesajtextBox.Text;
 				sqlCommand.Parameters.Add("bakiyehareketsms", SqlDbType.Bit);
 				// The checkbox becomes 0 or 1 for the bit column.
 				sqlCommand.Parameters["bakiyehareketsms"].Value = Convert.ToInt32(bakiyeSmsGondercheckBox.Checked);
-				sqlCommand.CommandText = commandText;
 				sqlCommand.ExecuteNonQuery();
 				sqlConnection.Close();
 				mesajKutusu kutu = new mesajKutusu();
@@ -738,8 +730,7 @@ namespace kafeHesap
 				dataTable.Columns.Add("uyeTc", typeof(string));
 				SqlConnection sqlConnection = new SqlConnection(baglantiCumlesiGetir.baglantiStrVer());
 				sqlConnection.Open();
-				string text = "SELECT * FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih";
-				SqlCommand sqlCommand = new SqlCommand(text, sqlConnection);
+				SqlCommand sqlCommand = new SqlCommand("SELECT * FROM gerceklesenler WHERE tarih >= @basTarih and tarih <= @bitTarih", sqlConnection);
 				sqlCommand.Parameters.AddWithValue("@basTarih", hareketlerBasdateTimePicker.Value.Date);
 				sqlCommand.Parameters.AddWithValue("@bitTarih", hareketlerBitdateTimePicker.Value.Date);
 				SqlDataReader sqlDataReader = sqlCommand.ExecuteReader();
@@ -758,7 +749,7 @@ namespace kafeHesap
 					{
 						// The layout is the same as above, except some fields get " 00" appended
 						// and personel has no prefix.
-						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod " + sqlDataReader["uyeId"].ToString(), "mü.ad " + sqlDataReader["uyeAdi"].ToString(), "mü.tel " + sqlDataReader["uyeTel"].ToString() + " 00", "veren " + sqlDataReader["uyeTc"].ToString(), "plaka " + sqlDataReader["plakaNo"].ToString() + " 00", "bakiye " + sqlDataReader["bakiye"].ToString() + " 00", "aktif " + sqlDataReader["aktifBakiye"].ToString(), sqlDataReader["personel"].ToString() ?? string.Empty, sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
+						dataTable.Rows.Add("tarih " + hareketlerBasdateTimePicker.Value.ToShortDateString() + " ile " + hareketlerBitdateTimePicker.Value.ToShortDateString(), "durum" + sqlDataReader["bakiyeKaynağı"].ToString(), "mü.barkod " + sqlDataReader["uyeId"].ToString(), "mü.ad " + sqlDataReader["uyeAdi"].ToString(), "mü.tel " + sqlDataReader["uyeTel"].ToString() + " 00", "veren " + sqlDataReader["uyeTc"].ToString(), "plaka " + sqlDataReader["plakaNo"].ToString() + " 00", "bakiye " + sqlDataReader["bakiye"].ToString() + " 00", "aktif " + sqlDataReader["aktifBakiye"].ToString(), sqlDataReader["personel"].ToString(), sqlDataReader["aciklama"].ToString(), "gİ " + sqlDataReader["araccarpanbakiye"].ToString(), sqlDataReader["maksimum"].ToString(), sqlDataReader["uyeTc"].ToString());
 					}
 				}
 				sqlConnection.Close();
